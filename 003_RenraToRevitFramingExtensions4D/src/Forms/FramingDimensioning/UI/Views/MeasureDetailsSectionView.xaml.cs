@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace RenraTo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class MeasureDetailsSectionView : UserControl
+    {
+        /// <summary>
+        /// Layout and bindings are defined in XAML.
+        /// </summary>
+        public MeasureDetailsSectionView()
+        {
+            InitializeComponent();
+        }
+    }
+}

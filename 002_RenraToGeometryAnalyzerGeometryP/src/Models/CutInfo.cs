@@ -1,0 +1,10 @@
+namespace RenraTo.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+
+    public class FaceInfo
+    {
+    }
+}

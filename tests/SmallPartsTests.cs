@@ -56,6 +56,16 @@ namespace RenraTo.Tests
         }
 
         [Fact]
+        public void PreloaderLoadsTheWpfLibraries()
+        {
+            RenraTo.Wpf.Preload.Preloader.Load();
+
+            var loaded = Array.ConvertAll(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name);
+            Assert.Contains("RenraTo.Wpf.Styles", loaded);
+            Assert.Contains("RenraTo.Wpf.Controls", loaded);
+        }
+
+        [Fact]
         public void SmartBrowserMuiFallsBackToTheDefaultOrTheCode()
         {
             Assert.Equal("Save", SmartBrowserMui.GetString("ML_Save", "Save"));

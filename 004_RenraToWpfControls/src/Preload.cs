@@ -1,0 +1,9 @@
+namespace RenraTo.Wpf.Controls
+{
+    /// <summary>
+    /// Built by the preloader so that this assembly is loaded before the screens need it.
+    /// </summary>
+    public class Preload
+    {
+    }
+}

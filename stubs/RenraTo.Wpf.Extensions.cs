@@ -1,8 +1,78 @@
 // Stand-in for the suite's WPF extensions library (RenraTo.Wpf.Extensions): only the members that the parts call.
+using System;
+using System.Reflection;
+using System.Windows.Input;
+
 namespace RenraTo.Wpf.Extensions
 {
     /// <summary>Built by the preloader to load the library.</summary>
     public class WpfStylesPreload
     {
+    }
+}
+
+namespace RenraTo.Wpf.Extensions.EventsHandlers.WeakAction
+{
+    /// <summary>
+    /// Holds a delegate without keeping its target alive; calling it does nothing once the target is gone.
+    /// </summary>
+    public abstract class WeakDelegate
+    {
+        private readonly Delegate _static;
+        private readonly WeakReference _target;
+        private readonly MethodInfo _method;
+
+        protected WeakDelegate(Delegate action)
+        {
+            if (action.Target == null)
+                _static = action;
+            else
+            {
+                _target = new WeakReference(action.Target);
+                _method = action.Method;
+            }
+        }
+
+        public bool IsAlive => _static != null || _target.IsAlive;
+
+        protected object Invoke(params object[] arguments)
+        {
+            if (_static != null)
+                return _static.DynamicInvoke(arguments);
+            object target = _target.Target;
+            return target == null ? null : _method.Invoke(target, arguments);
+        }
+    }
+
+    public class WeakAction<T> : WeakDelegate
+    {
+        public WeakAction(Action<T> action) : base(action) { }
+
+        public void Execute(T parameter) => Invoke(parameter);
+    }
+
+    public class WeakFunc<T> : WeakDelegate
+    {
+        public WeakFunc(Func<T> func) : base(func) { }
+
+        /// <summary>The function's result, or the default once its target is gone.</summary>
+        public T Execute() => Invoke() is T result ? result : default;
+    }
+}
+
+namespace RenraTo.Wpf.Extensions.Base
+{
+    /// <summary>A command over an action; it can always execute.</summary>
+    public class RelayCommandWithRS : ICommand
+    {
+        private readonly Action<object> _execute;
+
+        public RelayCommandWithRS(Action<object> execute) { _execute = execute; }
+
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+
+        public bool CanExecute(object parameter) => true;
+
+        public void Execute(object parameter) => _execute(parameter);
     }
 }

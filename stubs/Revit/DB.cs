@@ -65,3 +65,13 @@ namespace Autodesk.Revit.DB
         public static Line CreateBound(XYZ start, XYZ end) => new Line(start, end);
     }
 }
+
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralMaterialType
+    {
+        Concrete,
+        Steel,
+        Wood
+    }
+}

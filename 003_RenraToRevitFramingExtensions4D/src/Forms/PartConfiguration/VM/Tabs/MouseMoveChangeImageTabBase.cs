@@ -27,6 +27,11 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         {
         }
 
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
         ICommand _mouseEnterCommand;
 
         ICommand _mouseLeaveCommand;

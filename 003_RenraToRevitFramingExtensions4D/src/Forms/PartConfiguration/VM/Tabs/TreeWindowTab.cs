@@ -1,5 +1,4 @@
 using RenraTo.CommonControls.UI.TreeConfiguration.Classes;
-using RenraTo.CommonControls.UI.TreeConfiguration.ViewModels;
 
 namespace RenraTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

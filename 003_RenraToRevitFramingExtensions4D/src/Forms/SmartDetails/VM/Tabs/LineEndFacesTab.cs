@@ -1,6 +1,7 @@
 using RenraTo.CommonControls.UI.TreeConfiguration.Classes;
 using RenraTo.Revit.FramingExtensions4D.Classes.Utils;
 using Ac.Mui;
+using RenraTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace RenraTo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

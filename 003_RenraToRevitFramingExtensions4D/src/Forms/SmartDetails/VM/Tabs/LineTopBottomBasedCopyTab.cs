@@ -1,9 +1,9 @@
-using RenraTo.CommonControls.UI.Interactions;
 using RenraTo.CommonControls.UI.TreeConfiguration.Classes;
 using RenraTo.Revit.FramingExtensions4D.Classes;
 using RenraTo.Revit.FramingExtensions4D.Classes.Utils;
 using RenraTo.Wpf.Extensions.EventsHandlers.WeakAction;
 using Ac.Mui;
+using RenraTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace RenraTo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

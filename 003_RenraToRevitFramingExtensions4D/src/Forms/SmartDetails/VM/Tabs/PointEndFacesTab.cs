@@ -3,9 +3,7 @@ using System.Runtime.InteropServices;
 using RenraTo.CommonControls.UI.TreeConfiguration.Classes;
 using RenraTo.Revit.FramingExtensions4D.Classes.Utils;
 using RenraTo.Wpf.Extensions.EventsHandlers.WeakAction;
-using RenraTo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.TreeViewViewModels.Abstract;
-using RenraTo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.TreeViewViewModels.TreeViewElements;
-using RenraTo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.TreeViewViewModels.TreeViewElements.Fields;
+using RenraTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace RenraTo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

@@ -1,13 +1,52 @@
 // Stand-in for the suite's common controls library (RenraTo.CommonControls): the tabs of the settings
 // tree window, with change notification for what a view shows. No window is built here.
-using System;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using RenraTo.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using RenraTo.Wpf.Extensions.EventsHandlers.WeakAction;
+using RenraTo.Wpf.Extensions.ObservableCollections;
+
+namespace RenraTo.CommonControls.UI.TreeConfiguration.Classes.Interfaces
+{
+    /// <summary>A page of a node of the settings tree.</summary>
+    public interface ITreeViewTabProvider
+    {
+    }
+}
 
 namespace RenraTo.CommonControls.UI.TreeConfiguration.Classes
 {
-    public class TreeViewTabProviderBase : INotifyPropertyChanged
+    /// <summary>The view model of a settings tree window over one settings object.</summary>
+    public class TreeWindowVM
+    {
+        public TreeWindowVM(object settings) { Settings = settings; }
+
+        public object Settings { get; }
+
+        public ObservableCollection<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollection<TreeViewNodeProvider>();
+    }
+
+    /// <summary>A node of the settings tree with its pages.</summary>
+    public class TreeViewNodeProvider
+    {
+        public TreeViewNodeProvider(string displayName, ObservableCollectionEx<ITreeViewTabProvider> tabsProvider, string tag)
+        {
+            DisplayName = displayName;
+            TabsProvider = tabsProvider;
+            TAG = tag;
+        }
+
+        public string DisplayName { get; }
+
+        public string TAG { get; }
+
+        public string ImageResourceName { get; set; }
+
+        public ObservableCollectionEx<ITreeViewTabProvider> TabsProvider { get; }
+    }
+
+    public class TreeViewTabProviderBase : ITreeViewTabProvider, INotifyPropertyChanged
     {
         private string _displayName;
         private string _tabInnerImage;

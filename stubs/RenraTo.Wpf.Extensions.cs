@@ -76,3 +76,54 @@ namespace RenraTo.Wpf.Extensions.Base
         public void Execute(object parameter) => _execute(parameter);
     }
 }
+
+namespace RenraTo.Wpf.Extensions.ObservableCollections
+{
+    /// <summary>
+    /// An observable collection that also raises ItemPropertyChanged when a property of one of its items changes.
+    /// </summary>
+    public class ObservableCollectionEx<T> : System.Collections.ObjectModel.ObservableCollection<T>
+    {
+        public event System.ComponentModel.PropertyChangedEventHandler ItemPropertyChanged;
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            Hook(item, true);
+        }
+
+        protected override void SetItem(int index, T item)
+        {
+            Hook(this[index], false);
+            base.SetItem(index, item);
+            Hook(item, true);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            Hook(this[index], false);
+            base.RemoveItem(index);
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (T item in this)
+                Hook(item, false);
+            base.ClearItems();
+        }
+
+        private void Hook(T item, bool add)
+        {
+            if (item is System.ComponentModel.INotifyPropertyChanged notifying)
+            {
+                if (add)
+                    notifying.PropertyChanged += OnItemPropertyChanged;
+                else
+                    notifying.PropertyChanged -= OnItemPropertyChanged;
+            }
+        }
+
+        private void OnItemPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) =>
+            ItemPropertyChanged?.Invoke(sender, e);
+    }
+}

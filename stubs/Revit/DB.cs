@@ -13,6 +13,11 @@ namespace Autodesk.Revit.DB
         public override string ToString() => Value.ToString();
     }
 
+    /// <summary>A project open in the host.</summary>
+    public class Document
+    {
+    }
+
     public class Element
     {
         public ElementId Id { get; set; }

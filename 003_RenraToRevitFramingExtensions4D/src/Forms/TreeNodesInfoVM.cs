@@ -4,12 +4,7 @@ using RenraTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using RenraTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using RenraTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using RenraTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
-using RenraTo.Revit.FramingExtensions4D.Classes.Mark;
 using RenraTo.Revit.FramingExtensions4D.Classes.Utils;
-using Ac.MuiExtended.Classes;
-using Ac.MuiExtended.Splitter.Views.SplitView.SplitItems.SplitViewContentItems.TreePresenter;
-using Ac.MuiExtended.Splitter.Views.SplitView.SplitItems.SplitViewContentSettings;
-using GongSolutions.Wpf.DragDrop.Utilities;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -17,7 +12,6 @@ using System.Text;
 using RenraTo.Revit.FramingExtensions4D.Forms.RP;
 using RenraTo.Wpf.Extensions.ObservableCollections;
 using System.Xml.Serialization;
-using RenraTo.Common;
 
 namespace RenraTo.Revit.FramingExtensions4D.Forms
 {

@@ -9,6 +9,26 @@ namespace RenraTo.Wpf.Extensions
     public class WpfStylesPreload
     {
     }
+
+    public static class WindowExtensions
+    {
+        private const int GWL_STYLE = -16;
+        private const int WS_MAXIMIZEBOX = 0x10000;
+        private const int WS_MINIMIZEBOX = 0x20000;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern int GetWindowLong(nint hwnd, int index);
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern int SetWindowLong(nint hwnd, int index, int value);
+
+        /// <summary>Hides the minimize and maximize buttons of the native window.</summary>
+        public static void HideMinimizeAndMaximizeButtons(this System.Windows.Window window)
+        {
+            nint hwnd = new System.Windows.Interop.WindowInteropHelper(window).Handle;
+            SetWindowLong(hwnd, GWL_STYLE, GetWindowLong(hwnd, GWL_STYLE) & ~WS_MAXIMIZEBOX & ~WS_MINIMIZEBOX);
+        }
+    }
 }
 
 namespace RenraTo.Wpf.Extensions.EventsHandlers.WeakAction

@@ -349,11 +349,11 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
             try
             {
                 string image = "DimensioningRules";
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
                 {
                     image += "TL";
                 }
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
                 {
                     image += "NS";
                 }
@@ -383,12 +383,12 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
             try
             {
                 string image = "NonStandartCuts";
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
                 {
                     image += "TL";
                 }
                 else
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
                 {
                     image += "NS";
                 }
@@ -421,12 +421,12 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
             try
             {
                 string image = "StandartCuts";
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
                 {
                     image += "TL";
                 }
                 else
-                    if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
+                    if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
                 {
                     image += "NS";
                 }
@@ -464,12 +464,12 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
             try
             {
                 string image = "Openings";
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TimberLeft)
                 {
                     image += "TL";
                 }
                 else
-                    if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
+                    if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.Nearest)
                 {
                     image += "NS";
                 }

@@ -4,4 +4,9 @@ namespace Prism.Events
     public interface IEventAggregator
     {
     }
+
+    /// <summary>An event that carries a payload to its subscribers; nothing publishes it here.</summary>
+    public class PubSubEvent<TPayload>
+    {
+    }
 }

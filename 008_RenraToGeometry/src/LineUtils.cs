@@ -16,8 +16,8 @@ namespace RenraTo.Geometry
 
             XYZ x0 = CurveUtils.GetEndPoint(x, 0), x1 = CurveUtils.GetEndPoint(x, 1);
             XYZ y0 = CurveUtils.GetEndPoint(y, 0), y1 = CurveUtils.GetEndPoint(y, 1);
-            return (x0.IsAlmostEqualTo(y0) && x1.IsAlmostEqualTo(y1)) ||
-                   (x0.IsAlmostEqualTo(y1) && x1.IsAlmostEqualTo(y0));
+            return (PointUtils.IsTwoPointsEqual(x0, y0) && PointUtils.IsTwoPointsEqual(x1, y1)) ||
+                   (PointUtils.IsTwoPointsEqual(x0, y1) && PointUtils.IsTwoPointsEqual(x1, y0));
         }
     }
 }

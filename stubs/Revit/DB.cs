@@ -40,12 +40,26 @@ namespace Autodesk.Revit.DB
         public double Y { get; }
         public double Z { get; }
 
+        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+
+        public static XYZ operator *(XYZ a, double factor) => new XYZ(a.X * factor, a.Y * factor, a.Z * factor);
+
         public double DistanceTo(XYZ other) =>
             Math.Sqrt((X - other.X) * (X - other.X) + (Y - other.Y) * (Y - other.Y) + (Z - other.Z) * (Z - other.Z));
 
         public bool IsAlmostEqualTo(XYZ other, double tolerance = Tolerance) => DistanceTo(other) <= tolerance;
 
         public override string ToString() => $"({X}, {Y}, {Z})";
+    }
+
+    public class Plane
+    {
+        private Plane(XYZ normal, XYZ origin) { Normal = normal; Origin = origin; }
+
+        public XYZ Normal { get; }
+        public XYZ Origin { get; }
+
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
     }
 
     public abstract class Curve

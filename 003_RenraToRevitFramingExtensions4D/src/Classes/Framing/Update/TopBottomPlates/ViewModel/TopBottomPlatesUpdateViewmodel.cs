@@ -1,4 +1,3 @@
-using RenraTo.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPlates.Services.Excluded;
 using RenraTo.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
 using RenraTo.Wpf.Extensions;
 using Autodesk.Revit.DB;

@@ -23,7 +23,7 @@ namespace RenraTo.Tests
             var comparer = new LineComparer();
 
             Assert.True(comparer.Equals(a, same));
-            Assert.True(comparer.Equals(a, reversed));
+            Assert.False(comparer.Equals(a, reversed));
             Assert.False(comparer.Equals(a, other));
             Assert.Equal(2, new HashSet<Line>(new[] { a, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0)), other }, comparer).Count);
         }

@@ -5,7 +5,8 @@ namespace RenraTo.Geometry
     public static class LineUtils
     {
         /// <summary>
-        /// Two lines are equal when they join the same two points, in either direction.
+        /// Two lines are equal when they start and end at the same points, so a reversed line is
+        /// another line (as LineComparer's hash, built from the end points in order, requires).
         /// </summary>
         public static bool AreLinesEqual(Line x, Line y)
         {
@@ -14,10 +15,8 @@ namespace RenraTo.Geometry
             if (x == null || y == null)
                 return false;
 
-            XYZ x0 = CurveUtils.GetEndPoint(x, 0), x1 = CurveUtils.GetEndPoint(x, 1);
-            XYZ y0 = CurveUtils.GetEndPoint(y, 0), y1 = CurveUtils.GetEndPoint(y, 1);
-            return (PointUtils.IsTwoPointsEqual(x0, y0) && PointUtils.IsTwoPointsEqual(x1, y1)) ||
-                   (PointUtils.IsTwoPointsEqual(x0, y1) && PointUtils.IsTwoPointsEqual(x1, y0));
+            return PointUtils.IsTwoPointsEqual(CurveUtils.GetEndPoint(x, 0), CurveUtils.GetEndPoint(y, 0)) &&
+                   PointUtils.IsTwoPointsEqual(CurveUtils.GetEndPoint(x, 1), CurveUtils.GetEndPoint(y, 1));
         }
     }
 }

@@ -78,7 +78,7 @@ namespace RenraTo.CommonControls.UI.TreeConfiguration.Classes
     }
 
     /// <summary>
-    /// A tab whose view can add a tab beside it or remove it, through the actions that it is built with.
+    /// A tab that holds the actions by which its view adds a tab beside it or removes it.
     /// </summary>
     public class TreeViewTabProviderWithAddRemove : TreeViewTabProviderBase
     {
@@ -100,18 +100,6 @@ namespace RenraTo.CommonControls.UI.TreeConfiguration.Classes
         {
             _canAddTab = canAddTab;
             _canRemoveTab = canRemoveTab;
-        }
-
-        public void AddTab()
-        {
-            if (_canAddTab?.Execute() ?? true)
-                _addTabAction?.Execute(this);
-        }
-
-        public void RemoveTab()
-        {
-            if (_canRemoveTab?.Execute() ?? true)
-                _removeTabAction?.Execute(this);
         }
     }
 }

@@ -53,8 +53,6 @@ namespace RenraTo.Wpf.Extensions.EventsHandlers.WeakAction
             }
         }
 
-        public bool IsAlive => _static != null || _target.IsAlive;
-
         protected object Invoke(params object[] arguments)
         {
             if (_static != null)

@@ -79,6 +79,15 @@ namespace RenraTo.Tests
         }
 
         [Fact]
+        public void GetFileNameInFolderCreatesTheSubfoldersOfAMissingFolderButNotTheFile()
+        {
+            string path = GetFileNameInFolder("sub\\file.xml", Path.Combine(Root, "missing"), FileExistsAction.None);
+
+            File.WriteAllText(path, "x");
+            Assert.Equal("x", File.ReadAllText(path));
+        }
+
+        [Fact]
         public void SerializeWithPreservedDatesKeepsTheFileTimes()
         {
             Directory.CreateDirectory(Root);
@@ -180,7 +189,7 @@ namespace RenraTo.Tests
         [InlineData(0.0, 255, 0, 0)]
         [InlineData(1.0 / 3, 0, 255, 0)]
         [InlineData(0.25, 128, 255, 0)]
-        [InlineData(1.0, 128, 128, 128)]
+        [InlineData(1.0, 255, 0, 0)]
         public void FromHslGivesTheColourOfTheHueSextant(double hue, int r, int g, int b)
         {
             var color = ColorRGB.FromHSL(hue, 1.0, 0.5);

@@ -288,11 +288,10 @@ namespace RenraTo.Utilities.AppDomainUtils
             if (!System.IO.Directory.Exists(p))
             {
                 // When Folder is missing, the loop walks the segments of FileName, not Folder.
-                // Each piece is created under Folder, so the last segment of FileName also becomes
-                // a directory.
+                // Each piece but the last, the file's own name, is created under Folder.
                 string[] FolderArray = FileName.Split('\\');
                 string fullPath = Folder;
-                for (int i = 0; i <= FolderArray.Length - 1; i++)
+                for (int i = 0; i < FolderArray.Length - 1; i++)
                 {
                     fullPath = fullPath + "\\" + FolderArray[i];
                     if (!System.IO.Directory.Exists(fullPath))

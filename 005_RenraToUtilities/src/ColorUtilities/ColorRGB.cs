@@ -152,9 +152,8 @@ namespace RenraTo.Utilities.ColorUtilities
                 vsf = V * sv * fract;
                 mid1 = m + vsf;
                 mid2 = V - vsf;
-                // H = 1.0 gives sextant 6, which no case handles. The channels then stay grey at
-                // L.
-                switch ((int)sextant)
+                // H = 1.0 gives sextant 6, the same hue as 0, so it takes case 0.
+                switch ((int)sextant % 6)
                 {
                     case 0: { R = V; G = mid1; B = m; } break;
                     case 1: { R = mid2; G = V; B = m; } break;

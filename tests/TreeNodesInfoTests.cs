@@ -45,7 +45,8 @@ namespace RenraTo.Tests
 
             Assert.Equal(host, tree.Ft);
             Assert.Equal(prefix + "WallFrame", tree.CommonSettings.PreviewResourceImage);
-            Assert.Equal(prefix + "OpeningFrame", tree.WallFraming.PreviewResourceImage);
+            Assert.Equal((prefix + "OpeningFrame", prefix + "OpeningFrame"),
+                (tree.WallFraming.PreviewResourceImage, tree.WindowFraming.PreviewResourceImage));
             Assert.Equal(("Bridging", "Bridging"), (tree.Nogging.PreviewResourceImage, tree.Nogging2.PreviewResourceImage));
             Assert.Equal(Tree + host + "\\Window_Framing.png", tree.WindowFraming.ResourceImage);
             Assert.Equal((Tree + host + "\\Noging.png", Tree + host + "\\ContinuousNoging.png"),

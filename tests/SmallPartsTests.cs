@@ -25,7 +25,7 @@ namespace RenraTo.Tests
             Assert.True(comparer.Equals(a, same));
             Assert.False(comparer.Equals(a, reversed));
             Assert.False(comparer.Equals(a, other));
-            Assert.Equal(2, new HashSet<Line>(new[] { a, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0)), other }, comparer).Count);
+            Assert.Equal(2, new HashSet<Line>(new[] { a, same, other }, comparer).Count);
         }
 
         [Fact]

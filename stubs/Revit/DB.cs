@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB
 
         public bool IsAlmostEqualTo(XYZ other, double tolerance = Tolerance) => DistanceTo(other) <= tolerance;
 
-        public override string ToString() => $"({X}, {Y}, {Z})";
+        public override string ToString() => $"({X:F9}, {Y:F9}, {Z:F9})";
     }
 
     public class Plane

@@ -41,11 +41,6 @@ namespace RenraTo.DataAnalytics
     /// <summary>A telemetry event; nothing sends it here.</summary>
     public class TelemetryEvent
     {
-        public string Name { get; private set; }
-        public string Category { get; private set; }
-        public double Value { get; private set; }
-
-        public static TelemetryEvent Create(string name, string category, double value) =>
-            new TelemetryEvent { Name = name, Category = category, Value = value };
+        public static TelemetryEvent Create(string name, string category, double value) => new TelemetryEvent();
     }
 }

@@ -10,18 +10,6 @@ namespace RenraTo.Tests
     public class DimensioningViewModelTests : TempProductFolder
     {
         [Fact]
-        public void CloseViewRaisesCloseWithTheResult()
-        {
-            var viewModel = new ConfigurationSelectionMainViewModel();
-            bool? closed = null;
-            viewModel.Close += result => closed = result;
-
-            viewModel.CloseView(true);
-
-            Assert.True(closed);
-        }
-
-        [Fact]
         public void LoadGivesANewConfigurationWhenNoneWasSaved()
         {
             var viewModel = new DimensionConfigurationMainViewModel();

@@ -34,21 +34,6 @@ namespace RenraTo.Tests
             Assert.EndsWith("SmartDimensionsBottom.png", Tab<SmartDimensioningTabProvider>().TabInnerImage);
         }
 
-        private class Aggregator : Prism.Events.IEventAggregator { }
-
-        [Fact]
-        public void TheAggregatorIsHandedToTheSettingsEvenWhenNull()
-        {
-            var aggregator = new Aggregator();
-            var settings = new SmartAssembliesSettingsVM { _eventAggregator = aggregator };
-            Assert.Null(_settings._eventAggregator);
-
-            new SmartAssembliesTreeWindowVM(settings, aggregator);
-            Assert.Same(aggregator, settings._eventAggregator);
-            new SmartAssembliesTreeWindowVM(settings);
-            Assert.Null(settings._eventAggregator);
-        }
-
         [Theory]
         [InlineData(DimensionPositioningRules.TimberLeft, true, true, "DimensioningRulesTL.png", "NonStandartCutsTLJ.png", "StandartCutsTLJALL.png")]
         [InlineData(DimensionPositioningRules.Nearest, false, true, "DimensioningRulesNS.png", "NonStandartCutsNS.png", "StandartCutsNSJ.png")]

@@ -55,7 +55,7 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
                 _sas.MainElementPriorities.Priorities.ItemPropertyChanged += SettingsChangeed;
             }
             catch { }
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Only items present in Priority at this point are hooked; items added later do not

@@ -22,9 +22,9 @@ namespace RenraTo.Revit.FramingExtensions4D.Classes.WorkShop
             {
                 if (view != null && !string.IsNullOrWhiteSpace(viewNamePrefix + name))
                 {
+                    string viewName = name;
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        string viewName = name;
                         string addedSymbol = viewName;
 
                         // This strips trailing digits but keeps at least one character, so
@@ -59,9 +59,9 @@ namespace RenraTo.Revit.FramingExtensions4D.Classes.WorkShop
                     else
                         view.SetViewName(viewNamePrefix + name);
 
-                    // This compares against the requested name, not the last candidate. So a view
-                    // renamed to a numbered alternative still returns false and logs a warning.
-                    if (view.GetViewName() != viewNamePrefix + name)
+                    // This compares against the last candidate, so a view renamed to a numbered
+                    // alternative returns true.
+                    if (view.GetViewName() != viewNamePrefix + viewName)
                     {
                         if (addErrorsToLog)
                             AssemblyErrorLoger.Log(ReportItemType.Error, view,
@@ -71,8 +71,8 @@ namespace RenraTo.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
-            // A null view, a blank name and any escaped exception all return true.
+            catch { return false; }
+            // A null view and a blank name return true; an escaped exception returns false.
             return true;
         }
     }

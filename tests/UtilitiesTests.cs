@@ -24,6 +24,7 @@ namespace RenraTo.Tests
         public void XmlSettingsRoundTripThroughTheUsersModeFolder()
         {
             ApplicationData.SerializeXml(new Settings { Name = "a", Count = 3 }, "settings.xml");
+            RenameFile("missing.xml", "settings.xml");
 
             var read = (Settings)ApplicationData.DeserializeXml(typeof(Settings), "settings.xml");
 
@@ -63,6 +64,8 @@ namespace RenraTo.Tests
             ConfigAppDomain.SetValue("ApplicationData_SubProductG59_HACK", "Hack");
             Assert.StartsWith(Path.Combine(Root, "Hack") + "\\", GetFileName("a.xml", false));
             Assert.Equal(Path.Combine(Root, "Hack"), GetApplicationDataAndToolFolder());
+            Directory.CreateDirectory(Path.Combine(Root, "Hack") + "\\test_Permissions.txt");
+            Assert.False(CheckWritePermissionsInApplicationDataFolder());
         }
 
         [Fact]
@@ -114,6 +117,7 @@ namespace RenraTo.Tests
             Assert.Throws<InvalidOperationException>(() => DeserializeXmlFromPath(typeof(Settings), path));
             File.WriteAllText(GetFileName("bad.xml", false), "<Other />");
             Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "bad.xml", true));
+            Assert.Throws<InvalidOperationException>(() => ApplicationData.DeserializeXml(typeof(Settings), "bad.xml", false));
         }
 
         [Fact]

@@ -631,12 +631,14 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// <returns>True - можн записывать и читать в папку. False - нельзя писать и читать в папку</returns>
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
-            // This overload reads only the resource defaults and ignores AppDomain overrides. So
-            // it may test a different folder than GetFileName returns.
+            // This overload tests the folder that GetFileName writes to, with the AppDomain
+            // overrides applied.
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string f2 = System.IO.Path.Combine(
-                Properties.Resources.ApplicationData_ProductG59,
-                Properties.Resources.ApplicationData_SubProductG59);
+                ConfigAppDomain.GetValue("ApplicationData_ProductG59", Properties.Resources.ApplicationData_ProductG59),
+                ConfigAppDomain.GetValue("ApplicationData_SubProductG59_HACK", ConfigAppDomain.GetValue(
+                    ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation() ? "ApplicationData_SubProductG59StaticFolder" : "ApplicationData_SubProductG59",
+                    Properties.Resources.ApplicationData_SubProductG59)));
             string p = System.IO.Path.Combine(f1, f2);
             string t = p + "\\test_Permissions.txt";
             if (System.IO.Directory.Exists(p))
@@ -739,8 +741,8 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// <returns></returns>
         public static Object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
-            // Every exception, including ones raised while building the path or creating folders,
-            // results in null.
+            // With catchExceptions, every exception, including ones raised while building the path
+            // or creating folders, results in null.
             try
             {
                 string sFullPath = ApplicationData.GetFileName(sFileName, false);
@@ -749,7 +751,7 @@ namespace RenraTo.Utilities.AppDomainUtils
                 else
                     return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -782,11 +784,11 @@ namespace RenraTo.Utilities.AppDomainUtils
         {
             try
             {
-                // The target is cleared first because File.Copy does not overwrite. All failures
-                // are swallowed, so the old file may remain.
+                // The target is overwritten only by a copy that succeeds. All failures are
+                // swallowed, so the old file and the target may remain.
                 string pathOldFull = GetFileName(pathOld, false);
-                string pathNewFull = GetFileName(pathNew, true);
-                File.Copy(pathOldFull, pathNewFull);
+                string pathNewFull = GetFileName(pathNew, false);
+                File.Copy(pathOldFull, pathNewFull, true);
                 File.Delete(pathOldFull);
             }
             catch (Exception)

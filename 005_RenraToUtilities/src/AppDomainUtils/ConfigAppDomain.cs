@@ -260,9 +260,8 @@ namespace RenraTo.Utilities.AppDomainUtils
             try
             {
                 var url = GetHelpUrl();
-                // GetHelpUrl defaults to an empty string, not null. So OpenLink may still be
-                // called with an empty link.
-                if (url != null)
+                // GetHelpUrl defaults to an empty string, so an empty link opens nothing.
+                if (!string.IsNullOrEmpty(url))
                 {
                     HttpLinkLauncher.OpenLink(url);
                 }

@@ -25,6 +25,7 @@ namespace RenraTo.Tests
         {
             ApplicationData.SerializeXml(new Settings { Name = "a", Count = 3 }, "settings.xml");
             RenameFile("missing.xml", "settings.xml");
+            Assert.Equal("", CopyFile2IsolatedStorage(Path.Combine(Root, "missing.xml"), "settings.xml"));
 
             var read = (Settings)ApplicationData.DeserializeXml(typeof(Settings), "settings.xml");
 

@@ -867,13 +867,13 @@ namespace RenraTo.Utilities.AppDomainUtils
 
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            // An existing destination is deleted first, so File.Copy can create it. An empty
+            // An existing destination is overwritten only by a copy that succeeds. An empty
             // string means the copy failed.
-            string fullFileName = GetFileName(destinationFileName, true);
+            string fullFileName = GetFileName(destinationFileName, false);
             {
                 try
                 {
-                    File.Copy(sourceFullFileName, fullFileName);
+                    File.Copy(sourceFullFileName, fullFileName, true);
                     return fullFileName;
                 }
                 catch

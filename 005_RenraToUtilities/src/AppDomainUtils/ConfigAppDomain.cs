@@ -260,7 +260,7 @@ namespace RenraTo.Utilities.AppDomainUtils
             try
             {
                 var url = GetHelpUrl();
-                // GetHelpUrl defaults to an empty string, so an empty link opens nothing.
+                // GetHelpUrl defaults to an empty string, so an empty link is not opened either.
                 if (!string.IsNullOrEmpty(url))
                 {
                     HttpLinkLauncher.OpenLink(url);

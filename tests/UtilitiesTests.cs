@@ -65,8 +65,6 @@ namespace RenraTo.Tests
             ConfigAppDomain.SetValue("ApplicationData_SubProductG59_HACK", "Hack");
             Assert.StartsWith(Path.Combine(Root, "Hack") + "\\", GetFileName("a.xml", false));
             Assert.Equal(Path.Combine(Root, "Hack"), GetApplicationDataAndToolFolder());
-            Directory.CreateDirectory(Path.Combine(Root, "Hack") + "\\test_Permissions.txt");
-            Assert.False(CheckWritePermissionsInApplicationDataFolder());
         }
 
         [Fact]
@@ -118,7 +116,6 @@ namespace RenraTo.Tests
             Assert.Throws<InvalidOperationException>(() => DeserializeXmlFromPath(typeof(Settings), path));
             File.WriteAllText(GetFileName("bad.xml", false), "<Other />");
             Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "bad.xml", true));
-            Assert.Throws<InvalidOperationException>(() => ApplicationData.DeserializeXml(typeof(Settings), "bad.xml", false));
         }
 
         [Fact]

@@ -112,14 +112,14 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
         /// <summary>
         /// Runs the parameterless constructor first, so the wall-framing caption and the connection
         /// captions come from GLOBAL_STATE before any host-specific data is copied in. For a
-        /// non-zero host, the node objects built by GetRoofInfo or GetFloorInfo replace this
+        /// floor or roof host, the node objects built by GetRoofInfo or GetFloorInfo replace this
         /// instance's own nodes by reference, so the captions set by this() are overwritten by the
         /// ones the static builder produced.
         /// </summary>
         public TreeNodesInfoVM(FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood) : this()
         {
             Ft = ft;
-            if (ft != 0)
+            if (ft != FrameHostType.WallFrame)
             {
                 if (ft == FrameHostType.RoofFrame)
                 {
@@ -147,11 +147,11 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
             // leaves the continuous nogging preview as plain "Bridging" even when GetFloorInfo or
             // GetRoofInfo has prefixed it (for example "FloorBridging" becomes "Bridging" again).
             _nogging2.PreviewResourceImage = "Bridging";
-            // Runs after the steel branch. For any non-zero host, the two nogging icons are
+            // Runs after the steel branch. For a floor or roof host, the two nogging icons are
             // replaced with the host-folder pictures, so the steel Bridging icon survives only for
-            // the zero host value. The folder name is the enum name, so FrameHostType.RoofFrame
+            // the wall host. The folder name is the enum name, so FrameHostType.RoofFrame
             // reads from Tree\RoofFrame\Noging.png.
-            if (ft != 0)
+            if (ft != FrameHostType.WallFrame)
             {
                 string image_name = ft.ToString();
                 _nogging.ResourceImage = $"pack://application:,,,/RenraTo.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{image_name}\\Noging.png";
@@ -447,7 +447,7 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
         }
 
         /// <summary>
-        /// Starts from the log tree. For the zero host value it keeps wall-style pictures. Any
+        /// Starts from the log tree. For the wall host it keeps wall-style pictures. Any
         /// other host switches to the "{Floor|Roof}_Flooring" picture folders, and every host other
         /// than RoofFrame is treated as a floor.
         /// </summary>
@@ -463,7 +463,7 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
 
             // The flooring branch. Previews reuse the Log opening picture, and the nogging nodes
             // are recaptioned as transverse and longitudinal flooring.
-            if (ft != 0)
+            if (ft != FrameHostType.WallFrame)
             {
                 string image_name = "Floor";
                 if (ft == FrameHostType.RoofFrame)
@@ -619,7 +619,7 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
             // Floor or roof battens read their icons from "{Floor|Roof}_Batten" folders, apart
             // from vertical nogging, which comes from the host frame folder. Connections use the
             // batten free-end preview.
-            if (ft != 0)
+            if (ft != FrameHostType.WallFrame)
             {
                 string image_name = "Floor";
                 if (ft == FrameHostType.RoofFrame)
@@ -814,13 +814,13 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
         public string GetPreviewImage(string tag, StudType studType)
         {
             string defStr = "";
-            // Prefix per configuration. Wood gets "Floor" for any non-zero host, including roof,
-            // and no prefix for the zero host. Siding shares the "Log" pictures. Any other
+            // Prefix per configuration. Wood gets "Floor" for a floor or roof host,
+            // and no prefix for the wall host. Siding shares the "Log" pictures. Any other
             // configuration leaves the prefix empty, so the bare picture name is used.
             switch (Ct)
             {
                 case Config.ConfigurationType.Wood:
-                    if (Ft != 0)
+                    if (Ft != FrameHostType.WallFrame)
                     {
                         defStr = "Floor";
                     }
@@ -986,21 +986,21 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
                                             {
                                                 foreach (var extended in doubleTabOpeningRuleParameterProviderBase.RuleParameters)
                                                 {
-                                                    if (extended.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> ienumerable)
+                                                    if (extended.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> nestedProviders)
                                                     {
-                                                        foreach (var i in ienumerable)
+                                                        foreach (var nestedProvider in nestedProviders)
                                                         {
-                                                            if (i != null &&
-                                                                i.TAG != "CustomHeaderSill" &&
-                                                                i.TAG != "CustomDisplayName")
+                                                            if (nestedProvider != null &&
+                                                                nestedProvider.TAG != "CustomHeaderSill" &&
+                                                                nestedProvider.TAG != "CustomDisplayName")
                                                             {
-                                                                string tabName = GetTabName(Ct, i.TAG, i.GroupName, i.StudsType, mt);
-                                                                if (i is NoggingInfoVM noggingInfoVM)
-                                                                    i.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVM.Index);
-                                                                else if (i is NoggingBlockVm noggingBlockVm)
-                                                                    i.DisplayName = tabName + noggingBlockVm.GetIndexString();
+                                                                string tabName = GetTabName(Ct, nestedProvider.TAG, nestedProvider.GroupName, nestedProvider.StudsType, mt);
+                                                                if (nestedProvider is NoggingInfoVM noggingInfoVM)
+                                                                    nestedProvider.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVM.Index);
+                                                                else if (nestedProvider is NoggingBlockVm noggingBlockVm)
+                                                                    nestedProvider.DisplayName = tabName + noggingBlockVm.GetIndexString();
                                                                 else
-                                                                    i.DisplayName = tabName;
+                                                                    nestedProvider.DisplayName = tabName;
                                                             }
                                                         }
                                                     }

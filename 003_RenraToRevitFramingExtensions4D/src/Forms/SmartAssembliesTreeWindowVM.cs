@@ -65,7 +65,7 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
 
             // Builds the tree and ends with a full refresh, so every preview matches the current
             // settings from the start.
-            TestInit();
+            InitializeTree();
 
 
         }
@@ -74,30 +74,15 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
         /// Four top-level nodes are added in this order: main geometry with six tabs, smart
         /// dimensions, dimensioning priority, note positioning.
         /// </summary>
-        void TestInit()
+        void InitializeTree()
         {
-            CommonDimensioningInViewTabProvider cdiv = new CommonDimensioningInViewTabProvider();
-
-            DimensioningRulesTabProvider dr = new DimensioningRulesTabProvider();
-
-            NonStandartCutsTabProvider ncc = new NonStandartCutsTabProvider();
-
-            StandartCutsTabProvider sc = new StandartCutsTabProvider();
-
-            OpeningsTabProvider op = new OpeningsTabProvider();
-
-            MeSlitOnEqualityTabProvider msoe = new MeSlitOnEqualityTabProvider();
-
-
-            SmartDimensioningTabProvider sdt = new SmartDimensioningTabProvider();
-
-
-            var mainTabsProvs = new Wpf.Extensions.ObservableCollections.ObservableCollectionEx<ITreeViewTabProvider>() { (cdiv), (dr), (ncc), (sc), (op), msoe};
+            var mainTabsProvs = new ObservableCollectionEx<ITreeViewTabProvider>() { new CommonDimensioningInViewTabProvider(), new DimensioningRulesTabProvider(),
+                new NonStandartCutsTabProvider(), new StandartCutsTabProvider(), new OpeningsTabProvider(), new MeSlitOnEqualityTabProvider() };
             var mainNode = new CommonControls.UI.TreeConfiguration.Classes.TreeViewNodeProvider("Main Element Geometry", mainTabsProvs, "MainElementGeometry");
             mainNode.ImageResourceName = "pack://application:,,,/RenraTo.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
 
 
-            var sdtProvs = new Wpf.Extensions.ObservableCollections.ObservableCollectionEx<ITreeViewTabProvider>() { sdt };
+            var sdtProvs = new ObservableCollectionEx<ITreeViewTabProvider>() { new SmartDimensioningTabProvider() };
             var sdNode = new CommonControls.UI.TreeConfiguration.Classes.TreeViewNodeProvider("Smart Dimensions", sdtProvs, "SmartDimensions");
             sdNode.ImageResourceName = "pack://application:,,,/RenraTo.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
@@ -105,16 +90,14 @@ namespace RenraTo.Revit.FramingExtensions4D.Forms
             TreeNodes.Add(sdNode);
 
 
-            DimensionPriorityTabProvider dp = new DimensionPriorityTabProvider();
-            var dpProvs = new Wpf.Extensions.ObservableCollections.ObservableCollectionEx<ITreeViewTabProvider>() { dp };
+            var dpProvs = new ObservableCollectionEx<ITreeViewTabProvider>() { new DimensionPriorityTabProvider() };
             var dpNode = new CommonControls.UI.TreeConfiguration.Classes.TreeViewNodeProvider("Dimensioning Priority & Notes", dpProvs, "DimPriority");
             dpNode.ImageResourceName = "pack://application:,,,/RenraTo.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
 
             TreeNodes.Add(dpNode);
 
 
-            NotePositioningTabProvider np = new NotePositioningTabProvider();
-            var npProvs = new Wpf.Extensions.ObservableCollections.ObservableCollectionEx<ITreeViewTabProvider>() { np };
+            var npProvs = new ObservableCollectionEx<ITreeViewTabProvider>() { new NotePositioningTabProvider() };
             var npNode = new CommonControls.UI.TreeConfiguration.Classes.TreeViewNodeProvider("Note Positioning", npProvs, "DimPriority");
             npNode.ImageResourceName = "pack://application:,,,/RenraTo.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
 

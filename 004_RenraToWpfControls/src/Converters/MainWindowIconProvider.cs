@@ -81,17 +81,14 @@ namespace RenraTo.Wpf.Controls.Converters
             // default icon without touching any window.
             try
             {
-                var result = _default;
-                result = _default;
-
                 // A Window value also gets its Icon assigned as a side effect, so this must run on
                 // the thread that owns the window.
                 if (value is Window window)
                 {
-                    window.Icon = result;
+                    window.Icon = _default;
                 }
 
-                return result;
+                return _default;
             }
             catch (Exception)
             {

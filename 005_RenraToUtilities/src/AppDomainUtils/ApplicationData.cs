@@ -65,15 +65,13 @@ namespace RenraTo.Utilities.AppDomainUtils
             // the resource defaults. The _HACK key, when set, overrides the subproduct a second
             // time.
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var ApplicationData_ProductG59 = Properties.Resources.ApplicationData_ProductG59;
-            var ApplicationData_SubProductG59 = Properties.Resources.ApplicationData_SubProductG59;
-            var ApplicationData_ProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                ApplicationData_ProductG59);
-            var ApplicationData_SubProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_SubProductG59",
-                ApplicationData_SubProductG59);
-            ApplicationData_SubProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_SubProductG59_HACK",
-                ApplicationData_SubProductG59_1);
-            string f2 = System.IO.Path.Combine(ApplicationData_ProductG59_1, ApplicationData_SubProductG59_1);
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
+                Properties.Resources.ApplicationData_ProductG59);
+            var subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59",
+                Properties.Resources.ApplicationData_SubProductG59);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59_HACK",
+                subProductFolder);
+            string f2 = System.IO.Path.Combine(productFolder, subProductFolder);
             return System.IO.Path.Combine(f1, f2);
         }
 
@@ -100,11 +98,9 @@ namespace RenraTo.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             string p1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var ApplicationData_ProductG59 = Properties.Resources.ApplicationData_ProductG59;
-            var ApplicationData_ProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                ApplicationData_ProductG59);
-            string toolFolder = toolName;
-            string p2 = System.IO.Path.Combine(ApplicationData_ProductG59_1, toolFolder);
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
+                Properties.Resources.ApplicationData_ProductG59);
+            string p2 = System.IO.Path.Combine(productFolder, toolName);
             var folder = System.IO.Path.Combine(p1, p2);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
                 InputOutputUtilities.CreateDirectory(folder);
@@ -123,10 +119,9 @@ namespace RenraTo.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string p = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var ApplicationData_ProductG59 = Properties.Resources.ApplicationData_ProductG59;
-            var ApplicationData_ProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                ApplicationData_ProductG59);
-            return System.IO.Path.Combine(p, ApplicationData_ProductG59_1);
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
+                Properties.Resources.ApplicationData_ProductG59);
+            return System.IO.Path.Combine(p, productFolder);
         }
 
 
@@ -142,23 +137,21 @@ namespace RenraTo.Utilities.AppDomainUtils
             //clear path
             FileName = StringUtils.PrepareFileName(FileName);
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var ApplicationData_ProductG59 = Properties.Resources.ApplicationData_ProductG59;
-            var ApplicationData_SubProductG59 = Properties.Resources.ApplicationData_SubProductG59;
-            var ApplicationData_ProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                ApplicationData_ProductG59);
-            var ApplicationData_SubProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_SubProductG59",
-                ApplicationData_SubProductG59);
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
+                Properties.Resources.ApplicationData_ProductG59);
+            var subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59",
+                Properties.Resources.ApplicationData_SubProductG59);
             // Wood framing, CLT and documentation modes read their subfolder from a separate
             // static-folder key. The _HACK key still takes priority over it afterwards.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
             {
-                ApplicationData_SubProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_SubProductG59StaticFolder",
-                    ApplicationData_SubProductG59);
+                subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59StaticFolder",
+                    Properties.Resources.ApplicationData_SubProductG59);
             }
 
-            ApplicationData_SubProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_SubProductG59_HACK",
-                ApplicationData_SubProductG59_1);
-            string f2 = System.IO.Path.Combine(ApplicationData_ProductG59_1, ApplicationData_SubProductG59_1);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59_HACK",
+                subProductFolder);
+            string f2 = System.IO.Path.Combine(productFolder, subProductFolder);
             string p = System.IO.Path.Combine(f2, FileName);
             // The file name may carry subfolders. Splitting it here lets the directory part be
             // created separately from the leaf name.
@@ -282,10 +275,9 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// <returns>Путь до файла для записи</returns>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            string p = Folder;
             string t;
 
-            if (!System.IO.Directory.Exists(p))
+            if (!System.IO.Directory.Exists(Folder))
             {
                 // When Folder is missing, the loop walks the segments of FileName, not Folder.
                 // Each piece but the last, the file's own name, is created under Folder.
@@ -299,7 +291,7 @@ namespace RenraTo.Utilities.AppDomainUtils
                 }
             }
 
-            t = p + "\\" + FileName;
+            t = Folder + "\\" + FileName;
             if (System.IO.File.Exists(t))
             {
                 switch (fileExistsAction)
@@ -321,7 +313,7 @@ namespace RenraTo.Utilities.AppDomainUtils
                             {
                                 string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() +
                                                      System.IO.Path.GetExtension(FileName);
-                                t = System.IO.Path.Combine(p, newFileName);
+                                t = System.IO.Path.Combine(Folder, newFileName);
                                 i++;
                             } while (System.IO.File.Exists(t));
                         }
@@ -334,7 +326,7 @@ namespace RenraTo.Utilities.AppDomainUtils
                         {
                             string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() +
                                                  System.IO.Path.GetExtension(FileName);
-                            t = System.IO.Path.Combine(p, newFileName);
+                            t = System.IO.Path.Combine(Folder, newFileName);
                             i++;
                         } while (System.IO.File.Exists(t));
 
@@ -352,10 +344,8 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetToolNameFolderName()
         {
-            var ApplicationData_ProductG59 = Properties.Resources.ApplicationData_ProductG59;
-            var ApplicationData_ProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                ApplicationData_ProductG59);
-            return ApplicationData_ProductG59_1;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductG59",
+                Properties.Resources.ApplicationData_ProductG59);
         }
 
         /// <summary>
@@ -397,15 +387,14 @@ namespace RenraTo.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var ApplicationData_ProductG59 = Properties.Resources.ApplicationData_ProductG59;
-            var ApplicationData_ProductG59_1 = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                ApplicationData_ProductG59);
-            string p = System.IO.Path.Combine(f1, ApplicationData_ProductG59_1);
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
+                Properties.Resources.ApplicationData_ProductG59);
+            string p = System.IO.Path.Combine(f1, productFolder);
             string t;
 
             if (!System.IO.Directory.Exists(p))
             {
-                string[] FolderArray = ApplicationData_ProductG59_1.Split('\\');
+                string[] FolderArray = productFolder.Split('\\');
                 string fullPath = f1;
                 for (int i = 0; i <= FolderArray.Length - 1; i++)
                 {
@@ -702,10 +691,9 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// <returns>True - можн записывать и читать в папку. False - нельзя писать и читать в папку</returns>
         public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
         {
-            string p = folder;
-            string t = p + "\\test_Permissions.txt";
+            string t = folder + "\\test_Permissions.txt";
             // A folder that does not exist reports true, because no probe is written.
-            if (System.IO.Directory.Exists(p))
+            if (System.IO.Directory.Exists(folder))
             {
                 try
                 {
@@ -870,15 +858,13 @@ namespace RenraTo.Utilities.AppDomainUtils
             // An existing destination is overwritten only by a copy that succeeds. An empty
             // string means the copy failed.
             string fullFileName = GetFileName(destinationFileName, false);
+            try
             {
-                try
-                {
-                    File.Copy(sourceFullFileName, fullFileName, true);
-                    return fullFileName;
-                }
-                catch
-                {
-                }
+                File.Copy(sourceFullFileName, fullFileName, true);
+                return fullFileName;
+            }
+            catch
+            {
             }
 
             return string.Empty;

@@ -17,7 +17,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG59.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG59.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -37,7 +37,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG59.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG59.LibraryPath", "");
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("RenraTo.Domain.LibraryPath", "").ToString();
+                return GetValue("RenraTo.Domain.LibraryPath", "");
             }
             catch
             {
@@ -76,7 +76,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -210,7 +210,7 @@ namespace RenraTo.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG59.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG59.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -220,12 +220,12 @@ namespace RenraTo.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG59.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG59.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG59.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG59.ComponentName", "tools4revit");
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG59.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG59.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -252,7 +252,7 @@ namespace RenraTo.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG59.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG59.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()

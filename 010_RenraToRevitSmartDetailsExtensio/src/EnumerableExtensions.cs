@@ -6,11 +6,11 @@ namespace RenraTo.Revit.SmartDetails.Extensions
 {
     public static class EnumerableExtensions
     {
-        public static T GetMax<T, TCompare>(this IEnumerable<T> sequence, Func<T, TCompare> comparer) where TCompare : IComparable<TCompare>
+        public static T GetMax<T, TCompare>(this IEnumerable<T> sequence, Func<T, TCompare> keySelector) where TCompare : IComparable<TCompare>
         {
             // ">= 0" keeps the earlier item on ties; an empty sequence makes Aggregate throw
             // InvalidOperationException.
-            return sequence.Aggregate((i1, i2) => comparer(i1).CompareTo(comparer(i2)) >= 0 ? i1 : i2);
+            return sequence.Aggregate((i1, i2) => keySelector(i1).CompareTo(keySelector(i2)) >= 0 ? i1 : i2);
         }
     }
 }

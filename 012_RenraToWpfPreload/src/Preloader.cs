@@ -13,31 +13,31 @@ namespace RenraTo.Wpf.Preload
         public static void Load()
         {
             // Load RenraTo.Wpf.Extensions
-            var wpfExtensionsPreload = new Extensions.WpfStylesPreload();
+            new Extensions.WpfStylesPreload();
 
             // Load RenraTo.Wpf.Styles
-            var wpfStylesPreload = new Styles.WpfStylesPreload();
+            new Styles.WpfStylesPreload();
 
             // Load RenraTo.Wpf.Controls
-            var wpfControlsPreload = new Controls.Preload();
+            new Controls.Preload();
 
             // Load RenraTo.Wpf.Common
-            var wpfCommonPreload = new Common.Preload();
+            new Common.Preload();
 
             // Load Ac.WpfControls 
-            var acWpfControlsPreload = new Ac.WpfControls.IntegerUpDown();
+            new Ac.WpfControls.IntegerUpDown();
 
             // Load RenraTo.TreeListViewControl
-            var treeListViewControlPreload = new TreeListViewControl.TreeListViewCustom.TextChangedBehavior();
+            new TreeListViewControl.TreeListViewCustom.TextChangedBehavior();
 
             // Load RenraTo.HelpWindow
-            var helpWindowPreload = new HelpWindow.ToolTipModlessWindow.HelpItem();
+            new HelpWindow.ToolTipModlessWindow.HelpItem();
 
             // Load RenraTo.Microsoft.Xaml.Behaviors
-            var microsoftXamlBehaviorsPreload = new Microsoft.Xaml.Behaviors.Media.PlaySoundAction();
+            new Microsoft.Xaml.Behaviors.Media.PlaySoundAction();
 
             // Load RenraTo.DataAnalytics
-            var dataAnalyticsPreload = DataAnalytics.TelemetryEvent.Create("dummy", "dummy", 1);
+            DataAnalytics.TelemetryEvent.Create("dummy", "dummy", 1);
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-ins for the suite's libraries that the preloader (part 012) loads by building one object of
-// each: RenraTo.Wpf.Common, Ac.WpfControls, RenraTo.TreeListViewControl, RenraTo.HelpWindow,
+// Stand-ins for the suite's libraries that the preloader (RenraTo.Wpf.Preload) loads by building one
+// object of each: RenraTo.Wpf.Common, Ac.WpfControls, RenraTo.TreeListViewControl, RenraTo.HelpWindow,
 // Microsoft.Xaml.Behaviors.Media (not served) and RenraTo.DataAnalytics. Plain classes with no behaviour.
 namespace RenraTo.Wpf.Common
 {

@@ -65,8 +65,7 @@ namespace RenraTo.Utilities.AppDomainUtils
             // the resource defaults. The _HACK key, when set, overrides the subproduct a second
             // time.
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                Properties.Resources.ApplicationData_ProductG59);
+            var productFolder = GetToolNameFolderName();
             var subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59",
                 Properties.Resources.ApplicationData_SubProductG59);
             subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59_HACK",
@@ -98,8 +97,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             string p1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                Properties.Resources.ApplicationData_ProductG59);
+            var productFolder = GetToolNameFolderName();
             string p2 = System.IO.Path.Combine(productFolder, toolName);
             var folder = System.IO.Path.Combine(p1, p2);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
@@ -119,8 +117,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string p = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                Properties.Resources.ApplicationData_ProductG59);
+            var productFolder = GetToolNameFolderName();
             return System.IO.Path.Combine(p, productFolder);
         }
 
@@ -137,8 +134,7 @@ namespace RenraTo.Utilities.AppDomainUtils
             //clear path
             FileName = StringUtils.PrepareFileName(FileName);
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                Properties.Resources.ApplicationData_ProductG59);
+            var productFolder = GetToolNameFolderName();
             var subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductG59",
                 Properties.Resources.ApplicationData_SubProductG59);
             // Wood framing, CLT and documentation modes read their subfolder from a separate
@@ -387,8 +383,7 @@ namespace RenraTo.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG59",
-                Properties.Resources.ApplicationData_ProductG59);
+            var productFolder = GetToolNameFolderName();
             string p = System.IO.Path.Combine(f1, productFolder);
             string t;
 
@@ -624,7 +619,7 @@ namespace RenraTo.Utilities.AppDomainUtils
             // overrides applied.
             string f1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string f2 = System.IO.Path.Combine(
-                ConfigAppDomain.GetValue("ApplicationData_ProductG59", Properties.Resources.ApplicationData_ProductG59),
+                GetToolNameFolderName(),
                 ConfigAppDomain.GetValue("ApplicationData_SubProductG59_HACK", ConfigAppDomain.GetValue(
                     ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation() ? "ApplicationData_SubProductG59StaticFolder" : "ApplicationData_SubProductG59",
                     Properties.Resources.ApplicationData_SubProductG59)));
